@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+
+namespace IDEA.Extensions;
+
+public static class SignalExtensions
+{
+    /// <summary>
+    /// An empty list returns 0 instead of dividing by zero. A null list throws.
+    /// </summary>
+    public static double GetSignalAverage(this List<double> signal)
+    {
+        if (signal == null)
+            throw new ArgumentNullException(nameof(signal));
+
+        if (signal.Count == 0)
+            return 0d;
+
+        var smallSum = 0d;
+        var count = signal.Count;
+
+        foreach (var value in signal)
+        {
+            smallSum = smallSum + value;
+        }
+        return smallSum / count;
+    }
+}

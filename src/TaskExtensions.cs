@@ -1,0 +1,70 @@
+using System;
+using System.Threading.Tasks;
+
+namespace IDEA.Extensions;
+
+public static class TaskExtensions
+{
+    /// <summary>
+    /// async void cannot be awaited, so callbacks are the only signal of completion. An exception
+    /// from CompletedCallback is also routed to errorCallback.
+    /// </summary>
+    public static async void Await(this Task task,  
+        Action? CompletedCallback, 
+        Action<Exception>? errorCallback)
+    {
+        try
+        {
+            await task;
+            CompletedCallback?.Invoke();
+        }
+        catch (Exception ex)
+        {
+            errorCallback?.Invoke(ex);
+        }
+    }
+    
+    public static async void Await<T>(this Task<T> task, 
+        Action<T>? CompletedCallback, 
+        Action<Exception>? errorCallback)
+    {
+        try
+        {
+            // Without a completion callback the task is never awaited, so its outcome reaches
+            // neither callback.
+            if (CompletedCallback != null)
+            {
+                var result = await task;
+                CompletedCallback(result);
+            }
+        }
+        catch (Exception ex)
+        {
+            errorCallback?.Invoke(ex);
+        }
+    }
+    
+    public static async void Await<T>(this Task<T> task, 
+        Action<T>? CompletedCallback, 
+        Action<Exception>? errorCallback, 
+        Action<OperationCanceledException>? CancelledCallback)
+    {
+        try
+        {
+            if (CompletedCallback != null)
+            {
+                var result = await task;
+                CompletedCallback(result);
+            }
+        }
+        catch (OperationCanceledException ex)
+        {
+            // Cancellation goes only to its own callback and never to errorCallback.
+            CancelledCallback?.Invoke(ex);
+        }
+        catch (Exception ex)
+        {
+            errorCallback?.Invoke(ex);
+        }
+    }
+}
