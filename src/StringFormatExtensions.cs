@@ -78,7 +78,7 @@ public static class StringFormatExtensions
         var mant = value * Math.Pow(10, -pote);
         
         // If rounding pushes the mantissa to 1000 or more, it moves up to the next prefix.
-        if (mant >= 1000)
+        if (Math.Round(mant, 3) >= 1000)
         {
             mant = mant / 1000;
             pote = pote + 3;

@@ -30,11 +30,9 @@ public static class TaskExtensions
     {
         try
         {
-            // Without a completion callback the task is never awaited, so its outcome reaches
-            // neither callback.
+            var result = await task;
             if (CompletedCallback != null)
             {
-                var result = await task;
                 CompletedCallback(result);
             }
         }
@@ -51,9 +49,9 @@ public static class TaskExtensions
     {
         try
         {
+            var result = await task;
             if (CompletedCallback != null)
             {
-                var result = await task;
                 CompletedCallback(result);
             }
         }

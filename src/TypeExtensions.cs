@@ -14,13 +14,13 @@ public static class TypeExtensions
     
     /// <summary>
     /// Requires an exact runtime type match, so subclasses and interface implementations give
-    /// false.
+    /// false. A Nullable&lt;T&gt; type accepts a boxed T.
     /// </summary>
     public static bool AcceptsValue(this Type type, object? value)
     {
         if (value == default)
             return type.IsOfNullableType();
         
-        return value.GetType() == type;
+        return value.GetType() == (Nullable.GetUnderlyingType(type) ?? type);
     }
 }

@@ -18,7 +18,7 @@ public static class ObservableCollectionExtensions
         var sortableList = collection.OrderBy(x => sortCondition(x)).ToList();
         for (var i = 0; i < sortableList.Count; i++)
         {
-            collection.Move(collection.IndexOf(sortableList[i]), i);
+            collection.Move(collection.ToList().IndexOf(sortableList[i], i), i);
         }
     }
 }

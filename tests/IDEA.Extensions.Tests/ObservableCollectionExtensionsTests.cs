@@ -13,5 +13,8 @@ public class ObservableCollectionExtensionsTests
         collection.CollectionChanged += (_, e) => Assert.Equal(NotifyCollectionChangedAction.Move, e.Action);
         collection.Sort(s => s[1]);
         Assert.Equal(new[] { "a0", "d0", "b1", "c1" }, collection);
+        var numbers = new ObservableCollection<int> { 1, 0, 3, 0, 3 };
+        numbers.Sort(n => n);
+        Assert.Equal(new[] { 0, 0, 1, 3, 3 }, numbers);
     }
 }

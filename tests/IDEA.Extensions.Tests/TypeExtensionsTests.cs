@@ -15,6 +15,7 @@ public class TypeExtensionsTests
     {
         Assert.True(typeof(string).AcceptsValue("s"));
         Assert.False(typeof(object).AcceptsValue("s"));
+        Assert.True(typeof(int?).AcceptsValue(5));
         Assert.True(typeof(string).AcceptsValue(null));
         Assert.False(typeof(int).AcceptsValue(null));
     }
