@@ -74,19 +74,19 @@ public static class StringFormatExtensions
         }
         
         // Floors the exponent to a multiple of 3 so the mantissa falls in [1, 1000).
-        var pote = (int)(Math.Floor(Math.Log10(value) / 3) * 3);
-        var mant = value * Math.Pow(10, -pote);
+        var exponent = (int)(Math.Floor(Math.Log10(value) / 3) * 3);
+        var mantissa = value * Math.Pow(10, -exponent);
         
         // If rounding pushes the mantissa to 1000 or more, it moves up to the next prefix.
-        if (Math.Round(mant, 3) >= 1000)
+        if (Math.Round(mantissa, 3) >= 1000)
         {
-            mant = mant / 1000;
-            pote = pote + 3;
+            mantissa = mantissa / 1000;
+            exponent = exponent + 3;
         }
         
         // Only values from 1e-12 up to below 1e15 have a prefix. Anything outside that range
         // throws.
-        var unity = pote switch
+        var prefix = exponent switch
         {
             -12 => "p",
              -9 => "n",
@@ -97,13 +97,13 @@ public static class StringFormatExtensions
               6 => "M",
               9 => "G",
              12 => "T",
-            _ => throw new ArgumentOutOfRangeException(nameof(value), $"Exponent multiple of 3 not defined: {pote}. Value: {value}")
+            _ => throw new ArgumentOutOfRangeException(nameof(value), $"Exponent multiple of 3 not defined: {exponent}. Value: {value}")
         };
 
         if (negValue)
-            mant = mant * -1;
+            mantissa = mantissa * -1;
         
-        return String.Format("{0:##0.000} {1}{2}", mant, unity, unitName);
+        return String.Format("{0:##0.000} {1}{2}", mantissa, prefix, unitName);
     }
 
     /// <summary>
