@@ -24,10 +24,9 @@ public static class StringFormatExtensions
             case "":
                 throw new ArgumentException($"{nameof(input)} cannot be empty", nameof(input));
             default:
-                var value = input.First().ToString()
-                                 .When(isUpper, letter => letter.ToUpper(), letter => letter.ToLower())
-                            + input[1..];
-                return value;
+                return input.First().ToString()
+                            .When(isUpper, letter => letter.ToUpper(), letter => letter.ToLower())
+                       + input[1..];
         }
     }
 
