@@ -16,13 +16,12 @@ public static class SignalExtensions
         if (signal.Count == 0)
             return 0d;
 
-        var smallSum = 0d;
-        var count = signal.Count;
+        var sum = 0d;
 
         foreach (var value in signal)
         {
-            smallSum = smallSum + value;
+            sum = sum + value;
         }
-        return smallSum / count;
+        return sum / signal.Count;
     }
 }
