@@ -77,18 +77,18 @@ public static class EnumerableExtensions
     /// </summary>
     public static bool HasEqualElements<T>(this IEnumerable<T> sequence, IEqualityComparer? comparer = default) where T : struct, IComparable
     {
-        T? lastKnownElement = default;
+        T? firstElement = default;
 
         foreach (var element in sequence)
         {
-            if (lastKnownElement.HasValue == false)
-                lastKnownElement = element;
+            if (firstElement.HasValue == false)
+                firstElement = element;
             else
             {
-                if (comparer != default && comparer.Equals(lastKnownElement, element) == false)
+                if (comparer != default && comparer.Equals(firstElement, element) == false)
                     return false;
                 
-                if (element.Equals(lastKnownElement) == false)
+                if (element.Equals(firstElement) == false)
                     return false;
             }
         }
